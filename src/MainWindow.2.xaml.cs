@@ -30,89 +30,6 @@ namespace OnePad
     public partial class MainWindow : Window, INotifyPropertyChanged
     {
 
-        
-        //globals
-        
-        public bool CanPrint = false;
-        /// <summary>
-        /// When true, every PopulateMatrix method returns without building, so grids loaded from
-        /// disk are kept for the session.
-        /// </summary>
-        public bool HasSavedMatrix = false;
-        
-        /// <summary>
-        /// Symbol pool shared by all four PopulateMatrix methods. PopulateMatrix1 creates it, and
-        /// each later call shuffles it in place, so each grid is a different ordering of the same
-        /// entries.
-        /// </summary>
-        public ArrayList theList;
-        
-        /// <summary>
-        /// One-letter file-name prefix chosen from MatrixType in SaveMatrix: a, h, s or m for types
-        /// 1 to 4.
-        /// </summary>
-        public string fileNamePart = "x";
-        /// <summary>
-        /// Set only by LoadLastSettings when the INI holds NUKED=T. After that, grid building and
-        /// SaveLastSettings do nothing.
-        /// </summary>
-        public Boolean BeenNuked = false;
-        public string Passphrase { get; set; }
-        public ObservableCollection<KeyValuePair<string, string>> PadFunctions { get; set; }
-        
-        public string PadFunction { get; set; }
-        public ObservableCollection<KeyValuePair<string, string>> MatrixTypes { get; set; }
-        public string MatrixType { get; set; }
-        public ObservableCollection<string> AsciiList { get; set; }
-        public ObservableCollection<string> HexList { get; set; }
-        public ObservableCollection<string> SymbolicList { get; set; }
-        public ObservableCollection<string> MessageKeyList { get; set; }
-        public ObservableCollection<MatrixElement> Matrix1 { get; set; }
-        public ObservableCollection<MatrixElement> Matrix2 { get; set; }
-        public ObservableCollection<MatrixElement> Matrix3 { get; set; }
-        public ObservableCollection<MatrixElement> Matrix4 { get; set; }
-
-        
-        /// <summary>
-        /// Seven-character key: position 0 is the pad type letter, 1 to 2 the two-digit pad number,
-        /// 3 the start row, 4 the up/down flag, 5 the start column and 6 the direction.
-        /// </summary>
-        public string MessageKeyCode { get; set; }
-        public string deCoded { get; set; }
-        public FullMatrix FullMonte { get; set; }
-        /// <summary>
-        /// Read from LEVELSTOUSE in the INI; LoadLastSettings uses 1 when that entry is empty.
-        /// </summary>
-        public int LevelsToUse { get; set; }
-
-        public string PadType { get; set; }
-        public int PadNumber { get; set; }
-        public int StartRow { get; set; }
-        public int StartColumn { get; set; }
-        public string UpDown { get; set; }
-        public string PadDirection { get; set; }
-        /// <summary>
-        /// Row labels rw0 to rw9 are kept as text and turned into numbers by GetRowVal. Each must
-        /// hold an integer when a grid is built.
-        /// </summary>
-        public string rw0 { get; set; }
-        public string rw1 { get; set; }
-        public string rw2 { get; set; }
-        public string rw3 { get; set; }
-        public string rw4 { get; set; }
-        public string rw5 { get; set; }
-        public string rw6 { get; set; }
-        public string rw7 { get; set; }
-        public string rw8 { get; set; }
-        public string rw9 { get; set; }
-        public string FileToProcess { get; set; }
-
-        /// <summary>
-        /// Folder that holds gpg.exe. It is also the working directory for the decrypt process.
-        /// </summary>
-        public string PGPDirectory { get; set; }
-        
-
         /// <summary>
         /// Builds the first grid and the shared pool. The source list is picked by MatrixType "1"
         /// to "4", matching the keys from CreateMatrixTypes.
@@ -648,6 +565,19 @@ namespace OnePad
 
 
         /// <summary>
+        /// Puts the key and the four grids, as they are now, into FullMonte for writing.
+        /// </summary>
+        public void BuildFullMonte()
+        {
+            FullMonte = new FullMatrix();
+            FullMonte.LastKey = MessageKeyCode;
+            FullMonte.M1 = Matrix1;
+            FullMonte.M2 = Matrix2;
+            FullMonte.M3 = Matrix3;
+            FullMonte.M4 = Matrix4;
+        }
+
+        /// <summary>
         /// Rewrites MessageKeyCode for a new pad number: keeps the type letter, up/down flag and
         /// direction, and resets the start row and column to 0. Returns false and leaves the key
         /// unchanged when it is empty or invalid.
@@ -682,6 +612,43 @@ namespace OnePad
             MessageKeyCode = sb.ToString();
             UpdateRowColHeadersToKey();
             return true;
+        }
+
+        /// <summary>
+        /// Labels the rows and columns from the key: rw0 to rw9 count from StartRow, upward or, when
+        /// UpDown is "^", downward, and hd0 to hd9 from StartColumn, downward when PadDirection is
+        /// "<"; both wrap from 9 to 0. An empty or invalid key changes nothing.
+        /// </summary>
+        public void UpdateRowColHeadersToKey()
+        {
+            ExtractFormValueFromKey();
+            if (!ValidateKey())
+            {
+                return;
+            }
+            // Adding 9 steps down by one, modulo 10.
+            int r = UpDown == "^" ? 9 : 1;
+            int c = PadDirection == "<" ? 9 : 1;
+            rw0 = StartRow.ToString();
+            rw1 = ((StartRow + r) % 10).ToString();
+            rw2 = ((StartRow + 2 * r) % 10).ToString();
+            rw3 = ((StartRow + 3 * r) % 10).ToString();
+            rw4 = ((StartRow + 4 * r) % 10).ToString();
+            rw5 = ((StartRow + 5 * r) % 10).ToString();
+            rw6 = ((StartRow + 6 * r) % 10).ToString();
+            rw7 = ((StartRow + 7 * r) % 10).ToString();
+            rw8 = ((StartRow + 8 * r) % 10).ToString();
+            rw9 = ((StartRow + 9 * r) % 10).ToString();
+            hd0 = StartColumn.ToString();
+            hd1 = ((StartColumn + c) % 10).ToString();
+            hd2 = ((StartColumn + 2 * c) % 10).ToString();
+            hd3 = ((StartColumn + 3 * c) % 10).ToString();
+            hd4 = ((StartColumn + 4 * c) % 10).ToString();
+            hd5 = ((StartColumn + 5 * c) % 10).ToString();
+            hd6 = ((StartColumn + 6 * c) % 10).ToString();
+            hd7 = ((StartColumn + 7 * c) % 10).ToString();
+            hd8 = ((StartColumn + 8 * c) % 10).ToString();
+            hd9 = ((StartColumn + 9 * c) % 10).ToString();
         }
 
         /// <summary>
@@ -1021,6 +988,36 @@ namespace OnePad
         }
 
         /// <summary>
+        /// Loads the pad that the key names: PadType in lower case + PadNumber + "_pad.xml", the name
+        /// SaveMatrix gives (key "A070V0>" → a7_pad.xml). Returns false when the key is empty or
+        /// invalid or the file is absent. MessageKeyCode stays as it was typed.
+        /// </summary>
+        public bool LoadMatrixFromKey()
+        {
+            ExtractFormValueFromKey();
+            if (!ValidateKey())
+            {
+                return false;
+            }
+            string padFile = PadType.ToLower() + PadNumber + "_pad.xml";
+            if (!File.Exists(padFile))
+            {
+                return false;
+            }
+            XmlSerializer x = new XmlSerializer(typeof(FullMatrix));
+            using (StreamReader r = new StreamReader(padFile))
+            {
+                FullMonte = x.Deserialize(r) as FullMatrix;
+            }
+            Matrix1 = FullMonte.M1;
+            Matrix2 = FullMonte.M2;
+            Matrix3 = FullMonte.M3;
+            Matrix4 = FullMonte.M4;
+            UpdateRowColHeadersToKey();
+            return true;
+        }
+
+        /// <summary>
         /// Splits MessageKeyCode into its fields. Example: "A050U0R" gives PadType "A", PadNumber
         /// 5, StartRow 0, UpDown "U", StartColumn 0, PadDirection "R" and MatrixType "1".
         /// </summary>
@@ -1034,7 +1031,7 @@ namespace OnePad
             {
                 return;
             }
-            // int.Parse throws if positions 1 to 2, 3 or 5 are not digits.
+            // ValidateKey has checked that positions 1 to 2, 3 and 5 are digits for int.Parse.
             this.PadType = MessageKeyCode.Substring(0, 1);
             string x = MessageKeyCode.Substring(1, 2);
             this.PadNumber = int.Parse(x);
@@ -1063,6 +1060,26 @@ namespace OnePad
                     break;
 
             }
+        }
+
+        /// <summary>
+        /// True when MessageKeyCode has seven characters and positions 1, 2, 3 and 5, the ones
+        /// parsed as numbers, are the digits 0 to 9.
+        /// </summary>
+        public bool ValidateKey()
+        {
+            if (MessageKeyCode == null || MessageKeyCode.Length != 7)
+            {
+                return false;
+            }
+            foreach (int i in new int[] { 1, 2, 3, 5 })
+            {
+                if (MessageKeyCode[i] < '0' || MessageKeyCode[i] > '9')
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
        

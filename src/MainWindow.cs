@@ -6,6 +6,7 @@ using Microsoft.Win32;
 using System.Windows.Controls;
 using System.ComponentModel;
 using sharpPDF;
+using Enumerators = sharpPDF.Enumerators;
 namespace OnePad
 {
     /// <summary>
@@ -831,6 +832,14 @@ namespace OnePad
             {
                 System.Diagnostics.Process.Start("GPenmatrix_pad.pdf");
             }
+        }
+
+        /// <summary>
+        /// The PDF y of a point top points below the page's top edge.
+        /// </summary>
+        private int getTop(pdfPage page, int top)
+        {
+            return page.height - top;
         }
         #endregion Printing
     }

@@ -201,12 +201,33 @@ namespace OnePad
             }
         }
 
+        /// <summary>
+        /// When true, every PopulateMatrix method returns without building, so grids loaded from
+        /// disk are kept for the session.
+        /// </summary>
         public bool HasSavedMatrix;
+        /// <summary>
+        /// Symbol pool shared by all four PopulateMatrix methods. PopulateMatrix1 creates it, and
+        /// each later call shuffles it in place, so each grid is a different ordering of the same
+        /// entries.
+        /// </summary>
         public ArrayList theList;
-        public string fileNamePart;
+        /// <summary>
+        /// One-letter file-name prefix chosen from MatrixType in SaveMatrix: a, h, s or m for types
+        /// 1 to 4.
+        /// </summary>
+        public string fileNamePart = "x";
+        /// <summary>
+        /// Set by LoadLastSettings when the INI holds NUKED=T, and by the Nuke button after WipeINI.
+        /// After that, grid building and SaveLastSettings do nothing.
+        /// </summary>
         public bool BeenNuked;
         public int cryptAttempt;
 
+        /// <summary>
+        /// Seven-character key: position 0 is the pad type letter, 1 to 2 the two-digit pad number,
+        /// 3 the start row, 4 the up/down flag, 5 the start column and 6 the direction.
+        /// </summary>
         public string MessageKeyCode { get { return _messageKeyCode; } 
                                        set {
                                             if (value != _messageKeyCode)
@@ -241,6 +262,9 @@ namespace OnePad
         int last1col;
         int last1row;
 
+        /// <summary>
+        /// Read from LEVELSTOUSE in the INI; LoadLastSettings uses 1 when that entry is empty.
+        /// </summary>
         public int LevelsToUse
         {
             get { return _levelsToUse; }
@@ -512,6 +536,10 @@ namespace OnePad
                 }
             }
         }
+        /// <summary>
+        /// Row labels rw0 to rw9 are kept as text and turned into numbers by GetRowVal. Each must
+        /// hold an integer when a grid is built.
+        /// </summary>
         public string rw0
         {
             get { return _rw0; }
@@ -648,6 +676,9 @@ namespace OnePad
                                         }
                                     }
         public bool NukeQuiet { get; set; }
+        /// <summary>
+        /// Folder that holds gpg.exe. It is also the working directory for the decrypt process.
+        /// </summary>
         public string PGPDirectory { get; set; }
 
 
@@ -937,6 +968,61 @@ namespace OnePad
             PopulateMatrix2();
             PopulateMatrix3();
             PopulateMatrix4();
+        }
+
+        /// <summary>
+        /// Keeps the session in OnePad.ini and lastfull_pad.xml for LoadLastSettings at the next start.
+        /// </summary>
+        private void Window_Closing(object sender, CancelEventArgs e)
+        {
+            SaveLastSettings();
+        }
+
+        /// <summary>
+        /// Runs the function chosen from PadFunctions. "1" and "6" have nothing behind them yet.
+        /// </summary>
+        private void RunFunction_Click(object sender, RoutedEventArgs e)
+        {
+            switch (PadFunction)
+            {
+                case "2": //Load a Custom Symbol Matrix from list
+                    // A saved matrix is kept for the session, as the PopulateMatrix methods do.
+                    if (!HasSavedMatrix)
+                    {
+                        Matrix1.Clear();
+                        Matrix2.Clear();
+                        Matrix3.Clear();
+                        Matrix4.Clear();
+                        PopulateGrids();
+                    }
+                    break;
+                case "3": //Save This Matrix
+                    SaveMatrix();
+                    break;
+                case "4": //Load A Matrix
+                    if (!LoadMatrixFromKey())
+                    {
+                        LoadMatrixFromDisk();
+                    }
+                    break;
+                case "5": //Decrypt Coded Message
+                    LoadAndDecrypt(sender, e);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Wipes OnePad.ini and closes; BeenNuked stops the closing save from writing over the wipe.
+        /// </summary>
+        private void Nuke_Click(object sender, RoutedEventArgs e)
+        {
+            if (!NukeQuiet && MessageBox.Show("Wipe the saved settings and close OnePad?", "Nuke", MessageBoxButton.YesNo) != MessageBoxResult.Yes)
+            {
+                return;
+            }
+            WipeINI();
+            BeenNuked = true;
+            Close();
         }
     }
 }
