@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using sharpPDF.Enumerators;
 using sharpPDF.Fonts;
+using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
 
 namespace sharpPDF.Tables
@@ -70,7 +71,7 @@ namespace sharpPDF.Tables
                     double x = left + table.borderSize + 2;
                     if (cell.alignment == predefinedAlignment.csCenter)
                     {
-                        IReadOnlyList<UglyToad.PdfPig.Content.Letter> letters = page.page.MeasureText(cell.text, cell.size, new PdfPoint(0, 0), font.font);
+                        IReadOnlyList<Letter> letters = page.page.MeasureText(cell.text, cell.size, new PdfPoint(0, 0), font.font);
                         double textWidth = letters.Count == 0 ? 0 : letters[letters.Count - 1].EndBaseLine.X;
                         x = left + (cell.width - textWidth) / 2;
                     }
