@@ -63,7 +63,6 @@ namespace sharpPDF.Tables
             double bottom = top - rowHeight;
             foreach (pdfTableCell cell in cells)
             {
-                page.page.SetStrokeColor(table.borderColor.red, table.borderColor.green, table.borderColor.blue);
                 page.page.DrawRectangle(new PdfPoint(left, bottom), cell.width, rowHeight, table.borderSize);
                 if (!string.IsNullOrEmpty(cell.text))
                 {
@@ -75,7 +74,6 @@ namespace sharpPDF.Tables
                         double textWidth = letters.Count == 0 ? 0 : letters[letters.Count - 1].EndBaseLine.X;
                         x = left + (cell.width - textWidth) / 2;
                     }
-                    page.page.SetTextAndFillColor(0, 0, 0);
                     page.page.AddText(cell.text, cell.size, new PdfPoint(x, bottom + (rowHeight - cell.size) / 2.0 + 1), font.font);
                 }
                 left += cell.width;

@@ -68,10 +68,13 @@ namespace sharpPDF
         }
 
         /// <summary>
-        /// Draws the table's header row and then each added row, downward from its top edge coordY.
+        /// Draws the table's header row and then each added row, downward from its top edge coordY,
+        /// with borders in borderColor and black text.
         /// </summary>
         public void addTable(pdfTable table, int unused)
         {
+            page.SetStrokeColor(table.borderColor.red, table.borderColor.green, table.borderColor.blue);
+            page.SetTextAndFillColor(0, 0, 0);
             double top = table.coordY;
             table.tableHeader.draw(this, table, top);
             top -= table.tableHeader.rowHeight;
