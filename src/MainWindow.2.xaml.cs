@@ -21,6 +21,7 @@ using System.Diagnostics;
 using System.Text;
 using System.Threading;
 using System.Linq;
+using System.Security.Cryptography;
 
 namespace OnePad
 {
@@ -65,8 +66,13 @@ namespace OnePad
 
                         // If there are fewer than 100 entries, a shuffled copy supplies the
                         // missing 100 - n entries. Example: 70 entries → 30 drawn → theList holds
-                        // 100. GetRange needs li to hold at least 100 - n items, so this branch
-                        // needs at least 50 entries.
+                        // 100. GetRange needs li to hold at least 100 - n items, so a list of
+                        // fewer than 50 entries is first repeated, as in the hex case: 20
+                        // entries get 99 / 20 - 1 = 3 extra copies, 80 items for 80 drawn.
+                        for (int g = 0; g < 99 / nums.Length - 1; g++)
+                        {
+                            li.AddRange(nums);
+                        }
                         ArrayList li1 = new ArrayList();
                         if (AsciiList.Count<String>() < 100)
                         {
@@ -182,6 +188,12 @@ namespace OnePad
                         {
                             li.Add(sum);
                             theList.Add(sum);
+                        }
+
+                        // Short lists are repeated as in the ascii case.
+                        for (int g = 0; g < 99 / nums.Length - 1; g++)
+                        {
+                            li.AddRange(nums);
                         }
 
                         ArrayList li3 = new ArrayList();
@@ -708,8 +720,8 @@ namespace OnePad
             }
             FileToProcess = sNewPath;
             FileInfo file = new FileInfo(sNewPath);
-            // DecryptFile always returns the output path, even if starting gpg failed. The read
-            // below is what finds out whether any output exists.
+            // DecryptFile returns an empty path when gpg could not be run. The read below is what
+            // finds out whether any output exists.
             string UnPath = DecryptFile(file);
             
             // Any read failure, such as the output not being written yet or the path being
@@ -717,6 +729,7 @@ namespace OnePad
             try
             {
                 string str = File.ReadAllText(UnPath);
+                File.Delete(UnPath);
                 deCoded = str;
                 
             }
@@ -734,6 +747,7 @@ namespace OnePad
         {
             // The output goes next to the encrypted file under the fixed name from
             // GetDecryptedFileName, so each run writes to the same path in that folder.
+            // LoadAndDecrypt deletes it once read.
             string fileName = GetDecryptedFileName(encryptedfile);
             string directory = encryptedfile.DirectoryName;
             string decryptedPath = directory + "\\" + fileName;
@@ -761,17 +775,19 @@ namespace OnePad
                     p.StandardInput.WriteLine(Passphrase);
                     p.StandardInput.Flush();
                     p.StandardInput.Close();
-                    // Waits a fixed five seconds for gpg to write the output. Process.Close then
-                    // only frees the handle and does not stop the process.
-                    Thread.Sleep(5000);
+                    // Waits until gpg has written the output. Its messages are read to the end
+                    // first, so a full pipe cannot stall it. Process.Close then only frees the handle.
+                    p.StandardError.ReadToEnd();
+                    p.WaitForExit();
                     p.Close();
                 }
             }
             catch (Exception ex)
             {
-                // Errors from starting gpg go to HandleError, and the path is still returned to
-                // the caller.
+                // Errors from starting gpg go to HandleError, and no path is returned, so no
+                // earlier output is read.
                 HandleError(ex);
+                return string.Empty;
             }
             return decryptedPath;
         }
@@ -802,6 +818,7 @@ namespace OnePad
 
         public void HandleError(Exception issue)
         {
+            MessageBox.Show(issue.Message);
         }
 
 
@@ -842,7 +859,8 @@ namespace OnePad
             MyIni.IniWriteValue("Options", "MATRIXTYPE", this.MatrixType);
             MyIni.IniWriteValue("Options", "LASTKEY", this.MessageKeyCode);
             MyIni.IniWriteValue("Options", "LEVELSTOUSE", this.LevelsToUse.ToString());
-            MyIni.IniWriteValue("Options", "PASSPHRASE", this.Passphrase);
+            // The passphrase is kept encrypted for this Windows user, never as plain text.
+            MyIni.IniWriteValue("Options", "PASSPHRASE", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.Passphrase), null, DataProtectionScope.CurrentUser)));
             MyIni.IniWriteValue("Options", "PGPDIRECTORY", this.PGPDirectory);
             SaveMatrixToDisk("lastfull_pad.xml");
             return true;
@@ -866,6 +884,7 @@ namespace OnePad
             string zz6 = "LEVELSTOUSE";
             string zz7 = "PGPDIRECTORY";
             string zz8 = "NUKED";
+            string zz9 = "PASSPHRASE";
             MyIni.IniWriteValue(zz1, zz8, "T");
             MyIni.IniWriteValue(zz1, zz2, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX000000000000000000000000000000000000");
             MyIni.IniWriteValue(zz1, zz3, "0000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000");
@@ -873,11 +892,13 @@ namespace OnePad
             MyIni.IniWriteValue(zz1, zz5, "0000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000");
             MyIni.IniWriteValue(zz1, zz6, "000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000");
             MyIni.IniWriteValue(zz1, zz7, "0000000000000000000000000000oooooooooooooooooooooooo000000000000000000000000000000000000000");
+            MyIni.IniWriteValue(zz1, zz9, "0000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000000");
             MyIni.IniWriteValue(zz1, zz3, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
             MyIni.IniWriteValue(zz1, zz4, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
             MyIni.IniWriteValue(zz1, zz5, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
             MyIni.IniWriteValue(zz1, zz6, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
             MyIni.IniWriteValue(zz1, zz7, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXYX");
+            MyIni.IniWriteValue(zz1, zz9, "XXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXXX");
             
             return true;
 
@@ -898,7 +919,15 @@ namespace OnePad
                 BeenNuked = true;
                 return false;
             }
-            this.Passphrase = MyIni.IniReadValue("Options", "PASSPHRASE");
+            try
+            {
+                this.Passphrase = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(MyIni.IniReadValue("Options", "PASSPHRASE")), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+            {
+                // None saved yet, or one saved as plain text by an earlier version: it is typed again.
+                this.Passphrase = "";
+            }
             this.PGPDirectory = MyIni.IniReadValue("Options", "PGPDIRECTORY");
             this.PadFunction = MyIni.IniReadValue("Options", "FUNCTION");
             this.MatrixType = MyIni.IniReadValue("Options", "MATRIXTYPE");

@@ -1274,7 +1274,16 @@ namespace OnePad
 
 			myFilledTable = null;
 
-			myDoc.createPDF("currentmatrix_pad.pdf");
+			try
+			{
+				myDoc.createPDF("currentmatrix_pad.pdf");
+			}
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+			{
+				// The earlier printout may still be open in a viewer, or the folder read-only.
+				MessageBox.Show(ex.Message, "File Not Written", System.Windows.Forms.MessageBoxButtons.OK);
+				return;
+			}
 			if (System.IO.File.Exists("currentmatrix_pad.pdf"))
 			{
 				System.Diagnostics.Process.Start("currentmatrix_pad.pdf");

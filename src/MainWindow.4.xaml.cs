@@ -159,7 +159,16 @@ namespace OnePad
       myTable = null;
 
 			//now create the pdf to the specified file. This command finalizes the pdf creation.
-			myDoc.createPDF(outfilename);
+			try
+			{
+				myDoc.createPDF(outfilename);
+			}
+			catch (System.Exception ex) when (ex is IOException || ex is System.UnauthorizedAccessException)
+			{
+				// The earlier printout may still be open in a viewer, or the folder read-only.
+				System.Windows.Forms.MessageBox.Show(ex.Message, "File Not Written", System.Windows.Forms.MessageBoxButtons.OK);
+				return;
+			}
 
 
 			if (System.IO.File.Exists(outfilename))

@@ -826,7 +826,16 @@ namespace OnePad
             myTable = null;
 
             // save the document under a relative path, next to the executable
-            myDoc.createPDF("GPenmatrix_pad.pdf");
+            try
+            {
+                myDoc.createPDF("GPenmatrix_pad.pdf");
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                // The earlier printout may still be open in a viewer, or the folder read-only.
+                System.Windows.Forms.MessageBox.Show(ex.Message, "File Not Written", System.Windows.Forms.MessageBoxButtons.OK);
+                return;
+            }
 
             if (System.IO.File.Exists("GPenmatrix_pad.pdf"))
             {

@@ -956,7 +956,6 @@ namespace OnePad
             MessageKeyList.Add(">");
             MessageKeyList.Add("^");
             MessageKeyList.Add("V");
-            MessageKeyList.Add("9");
 
         }
 
