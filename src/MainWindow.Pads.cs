@@ -14,12 +14,10 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Windows;
-using System.Windows.Input;
 using MessageBox = System.Windows.MessageBox;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Text;
-using System.Threading;
 using System.Linq;
 using System.Security.Cryptography;
 

@@ -3,26 +3,16 @@ using sharpPDF.Tables;
 using sharpPDF.Enumerators;
 using sharpPDF.Fonts;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media;
-using System.Windows.Resources;
 using System.IO;
 using System.Diagnostics;
-using System.Windows.Media.Animation;
-using System.Xml.Serialization;
-using System.Windows.Threading;
-using System.Windows.Markup;
-using System.Windows.Interop;
 using System.ComponentModel;
-using DataGrid = System.Windows.FrameworkElement;
-using System.Drawing.Drawing2D;
 
 namespace OnePad
 {
     /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
-    public partial class MainWindow : Window, INotifyPropertyChanged, IComponentConnector
+    public partial class MainWindow : Window, INotifyPropertyChanged
     {
         private void Print_BlankMatrix(object sender, RoutedEventArgs e)
         {

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Windows;
-using Microsoft.Win32;
-using System.Windows.Controls;
 using System.ComponentModel;
 using sharpPDF;
 using Enumerators = sharpPDF.Enumerators;

@@ -1,11 +1,7 @@
 using System;
 using System.IO;
-using System.IO.Ports;
 using System.ComponentModel;
 using System.Windows;
-using System.Windows.Media;
-using System.Windows.Threading;
-using System.Security.Cryptography.X509Certificates;
 using sharpPDF;
 using MessageBox = System.Windows.Forms.MessageBox;
 

@@ -17,10 +17,6 @@ namespace System.Windows
         }
     }
 
-    public class FrameworkElement
-    {
-    }
-
     public enum Visibility
     {
         Visible,
@@ -97,15 +93,6 @@ namespace System.Windows
             }
         }
     }
-
-    namespace Controls { class None { } }
-    namespace Input { class None { } }
-    namespace Interop { class None { } }
-    namespace Markup { public interface IComponentConnector { void Connect(int connectionId, object target); } }
-    namespace Media { class None { } }
-    namespace Media.Animation { class None { } }
-    namespace Resources { class None { } }
-    namespace Threading { class None { } }
 }
 
 namespace OnePad
@@ -126,10 +113,6 @@ namespace OnePad
             Buttons["Print Blank"] = Print_BlankMatrix;
             Buttons["Print Grease Pencil"] = Print_GreasePencilMatrix;
             Buttons["Nuke"] = Nuke_Click;
-        }
-
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
         }
     }
 }
