@@ -43,51 +43,48 @@ namespace OnePad
             // should be empty when this runs.
             if (!HasSavedMatrix)
             {
-                String[] nums;
-                ArrayList li;
+                String[] symbols;
+                ArrayList padSource;
 
                 switch (MatrixType)
                 {
                     case "1": //ascii
-                        // ASCII case: theList starts with every entry once, and li is a second
+                        // ASCII case: theList starts with every entry once, and padSource is a second
                         // copy used to draw the padding.
-                        nums = AsciiList.ToArray<string>();
+                        symbols = AsciiList.ToArray();
                         theList = new ArrayList();
-                        li = new ArrayList();
-                        foreach (var sum in nums)
+                        padSource = new ArrayList();
+                        foreach (var symbol in symbols)
                         {
-                            li.Add(sum);
-                            theList.Add(sum);
+                            padSource.Add(symbol);
+                            theList.Add(symbol);
                         }
                     
                             
 
                         // If there are fewer than 100 entries, a shuffled copy supplies the
                         // missing 100 - n entries. Example: 70 entries → 30 drawn → theList holds
-                        // 100. GetRange needs li to hold at least 100 - n items, so a list of
+                        // 100. GetRange needs padSource to hold at least 100 - n items, so a list of
                         // fewer than 50 entries is first repeated, as in the hex case: 20
                         // entries get 99 / 20 - 1 = 3 extra copies, 80 items for 80 drawn.
-                        for (int g = 0; g < 99 / nums.Length - 1; g++)
+                        for (int g = 0; g < 99 / symbols.Length - 1; g++)
                         {
-                            li.AddRange(nums);
+                            padSource.AddRange(symbols);
                         }
-                        ArrayList li1 = new ArrayList();
-                        if (AsciiList.Count<String>() < 100)
+                        if (AsciiList.Count < 100)
                         {
-                            ArrayList lj = new ArrayList(li);
-                            Scrambler rndj = new Scrambler();
-                            rndj.Shuffle(lj);
-                            li1 = lj.GetRange(0, 100 - AsciiList.Count<String>());
-                            foreach (var sum in li1)
+                            ArrayList shuffled = new ArrayList(padSource);
+                            new Scrambler().Shuffle(shuffled);
+                            ArrayList padding = shuffled.GetRange(0, 100 - AsciiList.Count);
+                            foreach (var symbol in padding)
                             {
-                                theList.Add(sum);
+                                theList.Add(symbol);
                             }                             
                         }
                         
                         // The final shuffle mixes the padding in with the originals. Only the
                         // first 100 positions are read below, so any entries past 100 go unused.
-                        Scrambler rnd = new Scrambler();
-                        rnd.Shuffle(theList);
+                        new Scrambler().Shuffle(theList);
 
                         // Row i takes pool positions 10*i to 10*i+9. For example, row 3 reads
                         // indices 30 to 39. Each row's label comes from GetRowVal.
@@ -115,48 +112,43 @@ namespace OnePad
                     case "2": //hex
 
                         
-                            // Hex case: the source list may be much shorter than 100, so li is
+                            // Hex case: the source list may be much shorter than 100, so padSource is
                             // filled with repeated copies before the padding is drawn.
-                            nums = HexList.ToArray<string>();
+                            symbols = HexList.ToArray();
                             theList = new ArrayList();
-                            li = new ArrayList();
-                        foreach (var sum in nums)
+                            padSource = new ArrayList();
+                        foreach (var symbol in symbols)
                         {
-                            li.Add(sum);
-                            theList.Add(sum);
+                            padSource.Add(symbol);
+                            theList.Add(symbol);
                         }
-                        // Number of extra copies to add. With 16 entries, 100/16 = 6, so li holds
+                        // Number of extra copies to add. With 16 entries, 100/16 = 6, so padSource holds
                         // 16 + 96 = 112 items, enough to draw 84. The list must not be empty,
                         // because 100 / 0 throws.
-                        int gg = (100 / nums.Count<String>());
-
-                        for (int g = 0; g < gg; g++)
+                        for (int g = 0; g < 100 / symbols.Length; g++)
                         {
-                            foreach (var sum in nums)
+                            foreach (var symbol in symbols)
                             {
 
-                                li.Add(sum);
+                                padSource.Add(symbol);
 
                             }
                         }
 
-                        ArrayList li2 = new ArrayList();
                             // Draws 100 - n entries from the shuffled, repeated list, so theList
                             // reaches exactly 100 and a symbol can appear many times.
-                            if (nums.Count() < 100)
+                            if (symbols.Length < 100)
                             {
-                                ArrayList lk = new ArrayList(li);
-                                Scrambler rndk = new Scrambler();
-                                rndk.Shuffle(lk);
-                                li2 = lk.GetRange(0, 100 - nums.Count<String>());
-                                foreach (var sum in li2)
+                                ArrayList shuffled = new ArrayList(padSource);
+                                new Scrambler().Shuffle(shuffled);
+                                ArrayList padding = shuffled.GetRange(0, 100 - symbols.Length);
+                                foreach (var symbol in padding)
                                 {
-                                    theList.Add(sum);
+                                    theList.Add(symbol);
                                 }
                             }
 
-                            Scrambler rnd1 = new Scrambler();
-                            rnd1.Shuffle(theList);
+                            new Scrambler().Shuffle(theList);
 
                             for (int b = 0; b < 10; b++)
                             {
@@ -179,36 +171,33 @@ namespace OnePad
                         return;
                     case "3": //symbolic
 
-                        nums = SymbolicList.ToArray<string>();
+                        symbols = SymbolicList.ToArray();
                         theList = new ArrayList();
-                        li = new ArrayList();
-                        foreach (var sum in nums)
+                        padSource = new ArrayList();
+                        foreach (var symbol in symbols)
                         {
-                            li.Add(sum);
-                            theList.Add(sum);
+                            padSource.Add(symbol);
+                            theList.Add(symbol);
                         }
 
                         // Short lists are repeated as in the ascii case.
-                        for (int g = 0; g < 99 / nums.Length - 1; g++)
+                        for (int g = 0; g < 99 / symbols.Length - 1; g++)
                         {
-                            li.AddRange(nums);
+                            padSource.AddRange(symbols);
                         }
 
-                        ArrayList li3 = new ArrayList();
-                        if (SymbolicList.Count<String>() < 100)
+                        if (SymbolicList.Count < 100)
                         {
-                            ArrayList lj = new ArrayList(li);
-                            Scrambler rndj = new Scrambler();
-                            rndj.Shuffle(lj);
-                            li3 = lj.GetRange(0, 100 - SymbolicList.Count<String>());
-                            foreach (var sum in li3)
+                            ArrayList shuffled = new ArrayList(padSource);
+                            new Scrambler().Shuffle(shuffled);
+                            ArrayList padding = shuffled.GetRange(0, 100 - SymbolicList.Count);
+                            foreach (var symbol in padding)
                             {
-                                 theList.Add(sum);
+                                 theList.Add(symbol);
                             }
                         }
 
-                        Scrambler rnd2 = new Scrambler();
-                        rnd2.Shuffle(theList);
+                        new Scrambler().Shuffle(theList);
 
                         for (int c = 0; c < 10; c++)
                         {
@@ -232,44 +221,39 @@ namespace OnePad
                         CanPrint = true;
                         return;
                     case "4":  //Message key
-                        nums = MessageKeyList.ToArray<string>();
+                        symbols = MessageKeyList.ToArray();
                         theList = new ArrayList();
-                        li = new ArrayList();
-                        foreach (var sum in nums)
+                        padSource = new ArrayList();
+                        foreach (var symbol in symbols)
                         {
-                            li.Add(sum);
-                            theList.Add(sum);
+                            padSource.Add(symbol);
+                            theList.Add(symbol);
                         }
                        
                         // Message-key case repeats the list the same way as hex. For example, 25
-                        // entries gives 4 extra copies, so li holds 125 items and 75 are drawn.
-                        int gg1 = (100 / nums.Count<String>());
-
-                        for (int g = 0; g < gg1; g++)
+                        // entries gives 4 extra copies, so padSource holds 125 items and 75 are drawn.
+                        for (int g = 0; g < 100 / symbols.Length; g++)
                         {
-                            foreach (var sum in nums)
+                            foreach (var symbol in symbols)
                             {
 
-                                li.Add(sum);
+                                padSource.Add(symbol);
 
                             }
                         }
-                        ArrayList li4 = new ArrayList();
-                        if (nums.Count() < 100)
+                        if (symbols.Length < 100)
                         {
-                            ArrayList lk = new ArrayList(li);
-                            Scrambler rndk = new Scrambler();
-                            rndk.Shuffle(lk);
-                            li4 = lk.GetRange(0, 100 - nums.Count<String>());
-                            foreach (var sum in li4)
+                            ArrayList shuffled = new ArrayList(padSource);
+                            new Scrambler().Shuffle(shuffled);
+                            ArrayList padding = shuffled.GetRange(0, 100 - symbols.Length);
+                            foreach (var symbol in padding)
                             {
-                                theList.Add(sum);
+                                theList.Add(symbol);
                             }
                         }
 
 
-                        Scrambler rnd3 = new Scrambler();
-                        rnd3.Shuffle(theList);
+                        new Scrambler().Shuffle(theList);
 
                         for (int d = 0; d < 10; d++)
                         {
@@ -315,10 +299,9 @@ namespace OnePad
                 // use), the grid stays empty.
                 if (theList != null)
                 {
-                    Scrambler rnd = new Scrambler();
                     // Shuffling in place changes theList for every later caller, which is how
                     // Matrix3 and Matrix4 get their own orderings.
-                    rnd.Shuffle(theList);
+                    new Scrambler().Shuffle(theList);
 
                     for (int i = 0; i < 10; i++)
                     {
@@ -355,8 +338,7 @@ namespace OnePad
             {
                 if (theList != null)
                 {
-                    Scrambler rnd = new Scrambler();
-                    rnd.Shuffle(theList);
+                    new Scrambler().Shuffle(theList);
 
                     for (int i = 0; i < 10; i++)
                     {
@@ -392,8 +374,7 @@ namespace OnePad
             {
                 if (theList != null)
                 {
-                    Scrambler rnd = new Scrambler();
-                    rnd.Shuffle(theList);
+                    new Scrambler().Shuffle(theList);
 
                     for (int i = 0; i < 10; i++)
                     {
