@@ -10,7 +10,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.IO;
 using System.Windows;
@@ -507,7 +506,7 @@ namespace OnePad
             // "h7_pad.xml". The pad number here is not padded to two digits.
             var sb = new StringBuilder();
             sb.Append(fileNamePart);
-            sb.Append(defaultValue.ToString());
+            sb.Append(defaultValue);
             sb.Append("_pad.xml");
             String fileName = sb.ToString();
 
@@ -532,8 +531,8 @@ namespace OnePad
                     sb1.Append(fileNamePart);
                     // Left-pads the pad number to two digits and keeps the last two. "7" → "007" →
                     // "07", so hex gives "h070V0>", while "123" keeps only "23".
-                    string dfv = "00" + defaultValue.ToString();
-                    sb1.Append(dfv.Substring(dfv.Length - 2, 2));
+                    string padded = "00" + defaultValue;
+                    sb1.Append(padded.Substring(padded.Length - 2, 2));
                     sb1.Append("0V0>");
                     MessageKeyCode = sb1.ToString();
                 
@@ -547,9 +546,9 @@ namespace OnePad
             
             // StreamWriter creates the file or replaces its contents. Overwriting was already
             // confirmed above when the file existed.
-            using (StreamWriter r = new StreamWriter(fileName))
+            using (StreamWriter writer = new StreamWriter(fileName))
             {
-                x.Serialize(r, FullMonte);
+                x.Serialize(writer, FullMonte);
             }
             
         }
@@ -589,15 +588,12 @@ namespace OnePad
             PadType = MessageKeyCode.Substring(0, 1);
             var sb = new StringBuilder();
             sb.Append(PadType);
-            string dfv = "00" + padNum;
-            string mpn = dfv.Substring(dfv.Length - 2, 2);
-            sb.Append(mpn);
-            string sr = "0";
-            sb.Append(sr);
+            string padded = "00" + padNum;
+            sb.Append(padded.Substring(padded.Length - 2, 2));
+            sb.Append("0");
             UpDown = MessageKeyCode.Substring(4, 1);
-            string sc = "0";
             sb.Append(UpDown);
-            sb.Append(sc);
+            sb.Append("0");
             PadDirection = MessageKeyCode.Substring(6, 1);
             sb.Append(PadDirection);
             MessageKeyCode = sb.ToString();
@@ -662,8 +658,7 @@ namespace OnePad
 
                 dialog.RootFolder = Environment.SpecialFolder.MyComputer;
                 dialog.Description = "Locate the directory where your GnuPG is installed";
-                System.Windows.Forms.DialogResult result3 = dialog.ShowDialog();
-                if (result3 == System.Windows.Forms.DialogResult.OK)
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     PGPDirectory = dialog.SelectedPath;
                 }
@@ -677,10 +672,9 @@ namespace OnePad
             }
             string sNewPath = string.Empty;
             System.Windows.Forms.OpenFileDialog openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            string sStartupPath = System.AppDomain.CurrentDomain.BaseDirectory;
 
             openFileDialog.Title = "Locate GPG/PGP Encrypted File";
-            openFileDialog.InitialDirectory = sStartupPath;
+            openFileDialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // FilterIndex is 1-based, so 2 selects the asc filter first.
             openFileDialog.Filter = "All Files (*.*)|*.*|asc files (*.asc)|*.asc|pgp files (*.pgp)|*.pgp|gpg files (*.gpg)|*.gpg";
             openFileDialog.FilterIndex = 2;
@@ -688,8 +682,7 @@ namespace OnePad
             // OnePad.ini and lastfull_pad.xml are opened by relative path.
             openFileDialog.RestoreDirectory = true;
 
-            var dlDialogResult = openFileDialog.ShowDialog();
-            if (dlDialogResult == System.Windows.Forms.DialogResult.OK)
+            if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 sNewPath = openFileDialog.FileName;
             }
@@ -698,17 +691,16 @@ namespace OnePad
                 return;
             }
             FileToProcess = sNewPath;
-            FileInfo file = new FileInfo(sNewPath);
             // DecryptFile returns an empty path when gpg could not be run. The read below is what
             // finds out whether any output exists.
-            string UnPath = DecryptFile(file);
+            string decryptedPath = DecryptFile(new FileInfo(sNewPath));
             
             // Any read failure, such as the output not being written yet or the path being
             // missing, ends in the message below and leaves deCoded unchanged.
             try
             {
-                string str = File.ReadAllText(UnPath);
-                File.Delete(UnPath);
+                string str = File.ReadAllText(decryptedPath);
+                File.Delete(decryptedPath);
                 deCoded = str;
                 
             }
@@ -746,8 +738,7 @@ namespace OnePad
                 start.RedirectStandardError = true;
                 start.WorkingDirectory = PGPDirectory;
 
-                Process pp = Process.Start(start);
-                using (Process p = pp)
+                using (Process p = Process.Start(start))
                 {
                     // Closing standard input after the single line marks the end of the passphrase
                     // input for gpg.
@@ -810,13 +801,11 @@ namespace OnePad
             {
                 return;
             }
-            XmlSerializer x = new XmlSerializer(typeof(ObservableCollection<MatrixElement>));
-            // Only the FullMatrix serializer is actually used for the write.
             BuildFullMonte();
-            x = new XmlSerializer(typeof(FullMatrix));
-            using (StreamWriter r = new StreamWriter(thefilename))
+            XmlSerializer x = new XmlSerializer(typeof(FullMatrix));
+            using (StreamWriter writer = new StreamWriter(thefilename))
             {
-                x.Serialize(r, FullMonte);
+                x.Serialize(writer, FullMonte);
             }
         }
 
