@@ -60,36 +60,36 @@ namespace OnePad
 
 			myTable.tableHeader[0].addText("R/C");
 
-      sharpPDF.Tables.pdfTableRow rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
+      sharpPDF.Tables.pdfTableRow row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
       myTable.tableHeader.rowHeight = 30;
 
 			myPage.addTable(myTable, 500);
@@ -113,36 +113,36 @@ namespace OnePad
       myTable.tableHeader.addColumn(50);
 
       myTable.tableHeader[0].addText("R/C");
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
-      rowL1 = myTable.createRow();
-      rowL1.rowHeight = 30;
-      myTable.addRow(rowL1);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
+      row = myTable.createRow();
+      row.rowHeight = 30;
+      myTable.addRow(row);
       myTable.tableHeader.rowHeight = 30;
 
       myPage.addTable(myTable, 500);
@@ -163,7 +163,7 @@ namespace OnePad
 
 			if (System.IO.File.Exists(outfilename))
 			{
-				Process pro = Process.Start(outfilename);
+				Process.Start(outfilename);
 			}
 		}
     }

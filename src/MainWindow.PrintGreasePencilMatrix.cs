@@ -21,19 +21,19 @@ namespace OnePad
             {
 
                 case "1":
-                    theTitle = ("Ascii Matrix");
+                    theTitle = "Ascii Matrix";
                     break;
 
                 case "2":
-                    theTitle = ("Hex Matrix");
+                    theTitle = "Hex Matrix";
                     break;
 
                 case "3":
-                    theTitle = ("Symbolic Matrix");
+                    theTitle = "Symbolic Matrix";
                     break;
 
                 case "4":
-                    theTitle = ("Messaging Matrix");
+                    theTitle = "Messaging Matrix";
                     break;
 
             }
@@ -422,7 +422,7 @@ namespace OnePad
 
             myTable = null;
 
-            //page 2 here..........................
+            // Page 2: levels 3 and 4.
 
             myPage = myDoc.addPage(Enumerators.predefinedPageSize.csA4Page); // Portrait A4 by default
 
@@ -435,22 +435,22 @@ namespace OnePad
 
                 case "1":
 
-                    theTitle = ("Ascii Matrix");
+                    theTitle = "Ascii Matrix";
                     break;
 
                 case "2":
 
-                    theTitle = ("Hex Matrix");
+                    theTitle = "Hex Matrix";
                     break;
 
                 case "3":
 
-                    theTitle = ("Symbolic Matrix");
+                    theTitle = "Symbolic Matrix";
                     break;
 
                 case "4":
 
-                    theTitle = ("Messaging Matrix");
+                    theTitle = "Messaging Matrix";
                     break;
 
             }
