@@ -539,18 +539,10 @@ namespace OnePad
             }
             
 
-            // FullMonte is rebuilt just before writing, so the XML holds the grids and key as they
-            // are at this moment.
-            BuildFullMonte();
-            XmlSerializer x = new XmlSerializer(typeof(FullMatrix));
-            
-            // StreamWriter creates the file or replaces its contents. Overwriting was already
-            // confirmed above when the file existed.
-            using (StreamWriter writer = new StreamWriter(fileName))
-            {
-                x.Serialize(writer, FullMonte);
-            }
-            
+            // SaveMatrixToDisk rebuilds FullMonte just before writing, so the XML holds the grids
+            // and key as they are at this moment. Overwriting was already confirmed above when the
+            // file existed.
+            SaveMatrixToDisk(fileName);
         }
 
 
